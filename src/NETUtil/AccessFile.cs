@@ -1,0 +1,214 @@
+using System;
+using System.IO;
+using System.Text;
+
+namespace NETUtil
+{
+	/// <summary>
+	/// This class supports access to the files like: read/write, find, copy, delete
+	/// </summary>
+	public class AccessFile
+    {
+        /// <summary>
+        /// Returns null instead of throwing when the file cannot be opened or read.
+        /// </summary>
+        public static byte[] ReadBinaryFile(string FilePath)
+        {
+            try
+            {
+                FileStream fs = new FileStream(FilePath, FileMode.Open);
+                BinaryReader br = new BinaryReader(fs);
+                long i = 0;
+                byte[] data = new byte[fs.Length];
+                for (i = 0; i < fs.Length; i++)
+                {
+                    data[i] = br.ReadByte();
+                }
+                br.Close();
+                fs.Close();
+                return data;
+            }
+
+            catch (System.Exception e)
+            {
+                // Let the user know what went wrong.
+                System.Console.WriteLine(e.ToString());
+                return null;
+            }
+
+        }   
+        /// <summary>
+        /// Every line gets a trailing '\n', so CRLF input comes back with LF endings and a final
+        /// newline even if the file had none.
+        /// </summary>
+        public static string ReadTextFile(String FilePath)
+        {
+            try
+            {
+                FileStream fs = new FileStream(FilePath, FileMode.Open);
+                StreamReader sr = new StreamReader(fs, System.Text.Encoding.UTF8);
+                string text = "";
+                string text_line= "";
+                while ((text_line = sr.ReadLine()) != null)
+                {
+                    text_line += '\n';
+                    text += text_line;
+                }
+                
+                fs.Close();
+                sr.Close();
+                return text;
+            }
+            catch (System.Exception e)
+            {
+                // Let the user know what went wrong.
+                System.Console.WriteLine(e.ToString());
+                return null;
+            }
+
+        }
+        
+        /// <summary>
+        /// FileMode.Create truncates an existing file; len must not exceed data.Length, or data[i]
+        /// throws and the exception is only written to the console.
+        /// </summary>
+        public static void WriteBinaryToFile(String FilePath, byte[] data, int len)
+        {
+            try
+            {
+                FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write);
+                BinaryWriter br = new BinaryWriter(fs);
+                // The whole array is written in one call when len covers it; otherwise bytes are
+                // written one at a time.
+                if (len == data.Length)
+                {
+                    br.Write(data);
+                }
+                else
+                {
+                    for (int i = 0; i < len; i++)
+                    {
+                        br.Write(data[i]);
+                    }
+                }
+                br.Flush();
+                fs.Flush();
+                br.Close();
+                fs.Close();
+            }
+            catch (System.Exception e)
+            {
+                // Let the user know what went wrong.
+                System.Console.WriteLine(e.ToString());
+
+            }
+
+
+        }
+
+        /// <summary>
+        /// Encoding.UTF8 here writes a byte order mark at the start of the file.
+        /// </summary>
+        public static void WriteTextToFile(String FilePath, String Text)
+        {
+            try
+            {
+                FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write);
+                TextWriter br = new StreamWriter(fs, Encoding.UTF8);
+                br.Write(Text);
+                br.Flush();
+                fs.Flush();
+                br.Close();
+                fs.Close();
+            }
+            catch (System.Exception e)
+            {
+                // Let the user know what went wrong.
+                System.Console.WriteLine(e.ToString());
+
+            }
+        }
+        
+        /// <summary>
+        /// Depth-first search for a directory whose last path segment equals FolderName exactly
+        /// (case-sensitive); returns null if none is found.
+        /// </summary>
+        public static String FindFolder(String FolderName, String Path)
+        {
+            String FolderPath="";
+            String[] folders = Directory.GetDirectories(Path); 
+            foreach (String folder in folders)
+            {
+                try
+                {
+                    int i = 0;
+                    for (i = folder.Length - 1; i >= 0; i--)
+                    {
+                        if (folder[i] == '\\')
+                        {
+                            break;
+                        }
+                    }
+                    // The name is the text after the last backslash, so only Windows separators
+                    // are recognised.
+                    String name = folder.Substring(i + 1, folder.Length - 1 - i);
+                    if (FolderName.CompareTo(name)==0)
+                    {
+                        return folder;
+                    }
+                    else
+                    {
+                        FolderPath = FindFolder(FolderName, folder);
+                        if (!String.IsNullOrEmpty(FolderPath))
+                        {
+                            return FolderPath;
+                        }
+                    }
+                }
+                catch (System.Exception e)
+                {
+                    // An unreadable subfolder is logged and skipped, and the search continues with
+                    // its siblings.
+                    System.Console.WriteLine(e.ToString());
+                }
+            }
+            return null; 
+        }
+        public static void CopyDirectory(string Src,string Dst)
+        {
+            // A trailing separator is added so file names can be appended directly; an empty Dst
+            // throws here.
+            if (Dst[Dst.Length - 1] != Path.DirectorySeparatorChar)
+                Dst += Path.DirectorySeparatorChar;
+            if (!Directory.Exists(Dst)) Directory.CreateDirectory(Dst);
+            // Copies recursively and overwrites existing files at the destination.
+            String[] fileList = Directory.GetFileSystemEntries(Src);
+            foreach (string file in fileList)
+                if (Directory.Exists(file))
+                    CopyDirectory(file, Dst + Path.GetFileName(file));
+                else
+                    File.Copy(file, Dst + Path.GetFileName(file), true);
+        }
+
+        public static void CopyFile(String Src, String Dst)
+        {
+            File.Copy(Src, Dst, true);
+        }
+
+        public static void DeleteFile(String path)
+        {
+            File.Delete(path);
+        }
+
+        public static String GetCurrentDirectory()
+        {
+            return Directory.GetCurrentDirectory();
+        }
+
+        private String GetEXEVersion(String path)
+        {
+            System.Diagnostics.FileVersionInfo File = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
+            return File.ProductVersion;
+        }
+    }
+}
