@@ -35,6 +35,7 @@ namespace InstallApp
         {
             changeState = false;
             textColor = Color.Black;
+            ForeColor = textColor;
         }
 
         void ButtonFlex_MouseMove(object sender, MouseEventArgs e)
@@ -42,6 +43,7 @@ namespace InstallApp
             // Hover state and green text last until MouseLeave resets both.
             changeState = true;
             textColor = Color.Green;
+            ForeColor = textColor;
         }
         void VisualPressButton()
         {
