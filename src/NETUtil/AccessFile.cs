@@ -144,13 +144,12 @@ namespace NETUtil
                     int i = 0;
                     for (i = folder.Length - 1; i >= 0; i--)
                     {
-                        if (folder[i] == '\\')
+                        if (folder[i] == System.IO.Path.DirectorySeparatorChar)
                         {
                             break;
                         }
                     }
-                    // The name is the text after the last backslash, so only Windows separators
-                    // are recognised.
+                    // The name is the text after the last directory separator of this system.
                     String name = folder.Substring(i + 1, folder.Length - 1 - i);
                     if (FolderName.CompareTo(name)==0)
                     {

@@ -64,6 +64,16 @@ namespace InstallApp.Tests
         }
 
         [Fact]
+        public void FindFolderByNameInTree()
+        {
+            string target = Path.Combine(dir, "a", "target");
+            Directory.CreateDirectory(target);
+            Directory.CreateDirectory(Path.Combine(dir, "b"));
+            Assert.Equal(target, AccessFile.FindFolder("target", dir));
+            Assert.Null(AccessFile.FindFolder("none", dir));
+        }
+
+        [Fact]
         public void RegisterValueIsReadFromLocalMachine()
         {
             string path = @"SOFTWARE\InstallAppTests";
