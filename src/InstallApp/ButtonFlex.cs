@@ -19,6 +19,7 @@ namespace InstallApp
             Graphics headerGraphics = CreateGraphics();
             // Replaces the 9.75 default with the horizontal DPI, which the Font getter divides by.
             currentDPI = headerGraphics.DpiX;
+            headerGraphics.Dispose();
             textColor = Color.Black;
             heigh = Height;
             width = Width - 3;

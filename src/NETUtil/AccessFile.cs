@@ -16,17 +16,19 @@ namespace NETUtil
         {
             try
             {
-                FileStream fs = new FileStream(FilePath, FileMode.Open);
-                BinaryReader br = new BinaryReader(fs);
-                long i = 0;
-                byte[] data = new byte[fs.Length];
-                for (i = 0; i < fs.Length; i++)
+                using (FileStream fs = new FileStream(FilePath, FileMode.Open))
+                using (BinaryReader br = new BinaryReader(fs))
                 {
-                    data[i] = br.ReadByte();
+                    long i = 0;
+                    byte[] data = new byte[fs.Length];
+                    for (i = 0; i < fs.Length; i++)
+                    {
+                        data[i] = br.ReadByte();
+                    }
+                    br.Close();
+                    fs.Close();
+                    return data;
                 }
-                br.Close();
-                fs.Close();
-                return data;
             }
 
             catch (System.Exception e)
@@ -45,19 +47,21 @@ namespace NETUtil
         {
             try
             {
-                FileStream fs = new FileStream(FilePath, FileMode.Open);
-                StreamReader sr = new StreamReader(fs, System.Text.Encoding.UTF8);
-                string text = "";
-                string text_line= "";
-                while ((text_line = sr.ReadLine()) != null)
+                using (FileStream fs = new FileStream(FilePath, FileMode.Open))
+                using (StreamReader sr = new StreamReader(fs, System.Text.Encoding.UTF8))
                 {
-                    text_line += '\n';
-                    text += text_line;
-                }
+                    string text = "";
+                    string text_line= "";
+                    while ((text_line = sr.ReadLine()) != null)
+                    {
+                        text_line += '\n';
+                        text += text_line;
+                    }
                 
-                fs.Close();
-                sr.Close();
-                return text;
+                    fs.Close();
+                    sr.Close();
+                    return text;
+                }
             }
             catch (System.Exception e)
             {
@@ -76,25 +80,27 @@ namespace NETUtil
         {
             try
             {
-                FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write);
-                BinaryWriter br = new BinaryWriter(fs);
-                // The whole array is written in one call when len covers it; otherwise bytes are
-                // written one at a time.
-                if (len == data.Length)
+                using (FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write))
+                using (BinaryWriter br = new BinaryWriter(fs))
                 {
-                    br.Write(data);
-                }
-                else
-                {
-                    for (int i = 0; i < len; i++)
+                    // The whole array is written in one call when len covers it; otherwise bytes are
+                    // written one at a time.
+                    if (len == data.Length)
                     {
-                        br.Write(data[i]);
+                        br.Write(data);
                     }
+                    else
+                    {
+                        for (int i = 0; i < len; i++)
+                        {
+                            br.Write(data[i]);
+                        }
+                    }
+                    br.Flush();
+                    fs.Flush();
+                    br.Close();
+                    fs.Close();
                 }
-                br.Flush();
-                fs.Flush();
-                br.Close();
-                fs.Close();
             }
             catch (System.Exception e)
             {
@@ -113,13 +119,15 @@ namespace NETUtil
         {
             try
             {
-                FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write);
-                TextWriter br = new StreamWriter(fs, Encoding.UTF8);
-                br.Write(Text);
-                br.Flush();
-                fs.Flush();
-                br.Close();
-                fs.Close();
+                using (FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write))
+                using (TextWriter br = new StreamWriter(fs, Encoding.UTF8))
+                {
+                    br.Write(Text);
+                    br.Flush();
+                    fs.Flush();
+                    br.Close();
+                    fs.Close();
+                }
             }
             catch (System.Exception e)
             {

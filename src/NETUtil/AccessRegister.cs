@@ -11,12 +11,14 @@ namespace NETUtil
         /// </summary>
         public static string  FindRegisterValue(string path, int element)
         {
-            RegistryKey subKey = Registry.LocalMachine.OpenSubKey(path);
-            String[] names = subKey.GetValueNames();
-            // The cast requires a string value; a DWORD or binary value throws
-            // InvalidCastException.
-            String value = (String)subKey.GetValue(names[element]);
-            return value;
+            using (RegistryKey subKey = Registry.LocalMachine.OpenSubKey(path))
+            {
+                String[] names = subKey.GetValueNames();
+                // The cast requires a string value; a DWORD or binary value throws
+                // InvalidCastException.
+                String value = (String)subKey.GetValue(names[element]);
+                return value;
+            }
         }
 	}
 }

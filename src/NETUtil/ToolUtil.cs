@@ -28,7 +28,8 @@ namespace NETUtil
 					return false;
 				}
 			}
-			return true;
+			// At least one digit must follow the optional minus sign.
+			return text.Length > 0 && text != "-";
 		}
 	}
 }

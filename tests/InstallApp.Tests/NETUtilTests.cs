@@ -126,6 +126,8 @@ namespace InstallApp.Tests
             Assert.True(ToolUtil.IsFormatNumber("-120"));
             Assert.False(ToolUtil.IsFormatNumber("12a"));
             Assert.False(ToolUtil.IsFormatNumber("1-2"));
+            Assert.False(ToolUtil.IsFormatNumber(""));
+            Assert.False(ToolUtil.IsFormatNumber("-"));
         }
     }
 }
