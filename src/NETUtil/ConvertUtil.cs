@@ -78,11 +78,11 @@ namespace NETUtil
             {
                 // A match is attempted only where the first char matches and the whole substring
                 // still fits before the end of text.
-                if (((text[i]) == (substring[0])) && (i + substring.Length <= text.Length))
+                if (text[i] == substring[0] && i + substring.Length <= text.Length)
                 {
                     for (int j = i; j - i < substring.Length; j++)
                     {
-                        if (text[j] == (substring[j - i]))
+                        if (text[j] == substring[j - i])
                         {
                             flag++;
 
@@ -113,11 +113,9 @@ namespace NETUtil
         public static string HexToBinary(string HexValue)
         {
             // Values above 0x7FFFFFFF throw OverflowException; "FF" gives "11111111".
-            return (
-                Convert.ToString(
+            return Convert.ToString(
                 Convert.ToInt32(HexValue, 16)
-                , 2)
-                ); ;
+                , 2);
 
         }
 
@@ -199,8 +197,7 @@ namespace NETUtil
             long longfromBin = Convert.ToInt64(textBin, 2);
             // The cast keeps the low 32 bits, so 32-bit patterns with the top bit set become
             // negative.
-            Int32 dec = (Int32)longfromBin;
-            return dec;
+            return (Int32)longfromBin;
         }
 
         public static string DecToBinary(long Decimal)
