@@ -19,9 +19,8 @@ namespace NETUtil
                 using (FileStream fs = new FileStream(FilePath, FileMode.Open))
                 using (BinaryReader br = new BinaryReader(fs))
                 {
-                    long i = 0;
                     byte[] data = new byte[fs.Length];
-                    for (i = 0; i < fs.Length; i++)
+                    for (long i = 0; i < fs.Length; i++)
                     {
                         data[i] = br.ReadByte();
                     }
@@ -214,8 +213,7 @@ namespace NETUtil
 
         private String GetEXEVersion(String path)
         {
-            System.Diagnostics.FileVersionInfo File = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
-            return File.ProductVersion;
+            return System.Diagnostics.FileVersionInfo.GetVersionInfo(path).ProductVersion;
         }
     }
 }

@@ -16,8 +16,7 @@ namespace NETUtil
                 String[] names = subKey.GetValueNames();
                 // The cast requires a string value; a DWORD or binary value throws
                 // InvalidCastException.
-                String value = (String)subKey.GetValue(names[element]);
-                return value;
+                return (String)subKey.GetValue(names[element]);
             }
         }
 	}

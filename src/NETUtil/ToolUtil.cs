@@ -13,10 +13,9 @@ namespace NETUtil
 		/// <param name="textInput">input String</param>	
 		public static bool IsFormatNumber(string textInput)
 		{
-			string text=textInput;
-			for (int i=0 ; i< text.Length; i++)
+			for (int i=0 ; i< textInput.Length; i++)
 			{
-                char ch = text[i];
+                char ch = textInput[i];
                 // A minus sign is allowed only as the first character; everything else must be an
                 // ASCII digit '0' to '9' (48 to 57).
                 if (i == 0 && ch == '-')
@@ -29,7 +28,7 @@ namespace NETUtil
 				}
 			}
 			// At least one digit must follow the optional minus sign.
-			return text.Length > 0 && text != "-";
+			return textInput.Length > 0 && textInput != "-";
 		}
 	}
 }
