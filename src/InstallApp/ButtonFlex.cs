@@ -9,19 +9,19 @@ namespace InstallApp
     public class ButtonFlex : Button
     {
         Color textColor;
-        int heigh;
+        int height;
         int width;
         Thread myThread;
         private float currentDPI = 9.75f;
         bool changeState;
         public ButtonFlex()
         {
-            Graphics headerGraphics = CreateGraphics();
+            Graphics graphics = CreateGraphics();
             // Replaces the 9.75 default with the horizontal DPI, which the Font getter divides by.
-            currentDPI = headerGraphics.DpiX;
-            headerGraphics.Dispose();
+            currentDPI = graphics.DpiX;
+            graphics.Dispose();
             textColor = Color.Black;
-            heigh = Height;
+            height = Height;
             width = Width - 3;
 
             MouseDown += new MouseEventHandler(ButtonFlex_MouseDown);
