@@ -80,24 +80,24 @@ namespace NETUtil
             try
             {
                 using (FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write))
-                using (BinaryWriter br = new BinaryWriter(fs))
+                using (BinaryWriter bw = new BinaryWriter(fs))
                 {
                     // The whole array is written in one call when len covers it; otherwise bytes are
                     // written one at a time.
                     if (len == data.Length)
                     {
-                        br.Write(data);
+                        bw.Write(data);
                     }
                     else
                     {
                         for (int i = 0; i < len; i++)
                         {
-                            br.Write(data[i]);
+                            bw.Write(data[i]);
                         }
                     }
-                    br.Flush();
+                    bw.Flush();
                     fs.Flush();
-                    br.Close();
+                    bw.Close();
                     fs.Close();
                 }
             }
@@ -119,12 +119,12 @@ namespace NETUtil
             try
             {
                 using (FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write))
-                using (TextWriter br = new StreamWriter(fs, Encoding.UTF8))
+                using (TextWriter sw = new StreamWriter(fs, Encoding.UTF8))
                 {
-                    br.Write(Text);
-                    br.Flush();
+                    sw.Write(Text);
+                    sw.Flush();
                     fs.Flush();
-                    br.Close();
+                    sw.Close();
                     fs.Close();
                 }
             }
